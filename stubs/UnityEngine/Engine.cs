@@ -68,7 +68,7 @@ namespace UnityEngine
 		}
 
 		// Unloads all but the DontDestroyOnLoad objects and builds the scene; its objects wake once it
-		// is wired.
+		// is wired, and start, so that its first frame is ready to be seen.
 		public static void Load(string name)
 		{
 			foreach (GameObject go in objects.ToArray()) {
@@ -86,6 +86,8 @@ namespace UnityEngine
 					Activate(go, true);
 				}
 			}
+			Begin(Scripts());
+			Flush();
 		}
 
 		// A prefab: kept out of the scene until Instantiate copies it.
@@ -105,20 +107,8 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Physics();
-			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-			foreach (GameObject go in objects.ToArray()) {
-				foreach (Component c in go.components) {
-					if (c is MonoBehaviour) {
-						scripts.Add((MonoBehaviour)c);
-					}
-				}
-			}
-			foreach (MonoBehaviour s in scripts) {
-				if (!s.started && Running(s)) {
-					s.started = true;
-					s.Call("Start");
-				}
-			}
+			List<MonoBehaviour> scripts = Scripts();
+			Begin(scripts);
 			Each(scripts, "Update");
 			foreach (Timer t in timers.ToArray()) {
 				if (timers.Contains(t) && t.due <= Time.time) {
@@ -144,6 +134,26 @@ namespace UnityEngine
 			EndOfFrame();
 		}
 
+		static List<MonoBehaviour> Scripts()
+		{
+			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+			foreach (GameObject go in objects.ToArray()) {
+				scripts.AddRange(go.GetComponents<MonoBehaviour>());
+			}
+			return scripts;
+		}
+
+		// Start, before the first Update.
+		static void Begin(List<MonoBehaviour> scripts)
+		{
+			foreach (MonoBehaviour s in scripts) {
+				if (!s.started && Running(s)) {
+					s.started = true;
+					s.Call("Start");
+				}
+			}
+		}
+
 		static void Each(List<MonoBehaviour> scripts, string message)
 		{
 			foreach (MonoBehaviour s in scripts) {
@@ -158,12 +168,17 @@ namespace UnityEngine
 			return s && s.enabled && s.gameObject.activeInHierarchy;
 		}
 
-		static void EndOfFrame()
+		static void Flush()
 		{
-			foreach (Object o in doomed) {
+			foreach (Object o in doomed.ToArray()) {
 				Kill(o);
 			}
 			doomed.Clear();
+		}
+
+		static void EndOfFrame()
+		{
+			Flush();
 			Input.down.Clear();
 			Input.up.Clear();
 			foreach (AsyncOperation op in loads.ToArray()) {

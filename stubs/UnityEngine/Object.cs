@@ -105,11 +105,7 @@ namespace UnityEngine
 			List<T> found = new List<T>();
 			foreach (GameObject go in Engine.objects) {
 				if (go.activeInHierarchy) {
-					foreach (Component c in go.components) {
-						if (c is T t) {
-							found.Add(t);
-						}
-					}
+					found.AddRange(go.GetComponents<T>());
 				}
 			}
 			return found.ToArray();
@@ -161,6 +157,17 @@ namespace UnityEngine
 				}
 			}
 			return default(T);
+		}
+
+		public T[] GetComponents<T>()
+		{
+			List<T> found = new List<T>();
+			foreach (Component c in components) {
+				if (c is T t) {
+					found.Add(t);
+				}
+			}
+			return found.ToArray();
 		}
 
 		public T AddComponent<T>() where T : Component, new()
