@@ -168,7 +168,8 @@ public static class Program
 		if (go.GetComponent<AudioSource>() && go.GetComponent<AudioSource>().isPlaying) {
 			s.Append(" (playing)");
 		}
-		if (go.transform.localScale.x != 1) {
+		Vector3 scale = go.transform.localScale;
+		if (scale.x != 1 || scale.y != 1 || scale.z != 1) {
 			s.Append(" bar " + Format(go.transform.localScale.x));
 		}
 		if (go.GetComponent<Collider>()) {

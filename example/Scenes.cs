@@ -4,6 +4,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityStandardAssets.Characters.ThirdPerson;
 
 public static class Scenes
 {
@@ -37,6 +38,28 @@ public static class Scenes
 		GameObject go = Make(name, parent);
 		go.AddComponent<Button>().onClick = onClick;
 		return go;
+	}
+
+	static GameObject At(GameObject go, float x, float y, float z)
+	{
+		go.transform.position = new Vector3(x, y, z);
+		return go;
+	}
+
+	static Collider Box(GameObject go, float size, bool trigger)
+	{
+		Collider box = go.AddComponent<Collider>();
+		box.size = new Vector3(size, size, size);
+		box.isTrigger = trigger;
+		return box;
+	}
+
+	// A bar's width is its x scale; it is thin.
+	static GameObject Bar(string name, GameObject parent, float width)
+	{
+		GameObject bar = Make(name, parent);
+		bar.transform.localScale = new Vector3(width, 0.1f, 1);
+		return bar;
 	}
 
 	static Text Label(string name, GameObject parent, string text)
@@ -109,8 +132,96 @@ public static class Scenes
 		loading.loadingSlider = Make("Slider", loading.gameObject).AddComponent<Slider>();
 	}
 
+	// Level i is played around (100 i, 0, 0): its spawn point, and its item with its enemies and props.
 	static void GamePlay()
 	{
+		GameObject hud = Make("HUD", null);
+		GameObject managers = Make("Managers", null);
+		managers.AddComponent<AudioSource>();
+		GameManager game = managers.AddComponent<GameManager>();
+		Button("Pause", hud, game.pauseGame);
+		game.pauseMenu = Make("PauseMenu", hud);
+		Button("Resume", game.pauseMenu, game.resumeGame);
+		Button("Restart", game.pauseMenu, game.restartGame);
+		Button("Home", game.pauseMenu, game.backToMain);
+		game.levelFailedMenu = Make("FailedMenu", hud);
+		Button("Restart", game.levelFailedMenu, game.restartGame);
+		Button("Home", game.levelFailedMenu, game.backToMain);
+		game.levelCompleteMenu = Make("CompleteMenu", hud);
+		Button("Next", game.levelCompleteMenu, game.nextLevel);
+		Button("Home", game.levelCompleteMenu, game.backToMain);
+
+		ObjectiveManager objective = managers.AddComponent<ObjectiveManager>();
+		objective.objectiveMenu = Make("ObjectivePanel", hud);
+		objective.objectiveTEXT = Label("Objective", objective.objectiveMenu, "");
+		Button("Ready", objective.objectiveMenu, objective.ready);
+
+		PlayerPositionManager levels = managers.AddComponent<PlayerPositionManager>();
+		levels.EnemiesText = Label("EnemiesLeft", hud, "");
+		levels.TotalEnemies = Label("EnemiesTotal", hud, "");
+		levels.score = Label("Score", hud, "").gameObject;
+		levels.pBar = Make("PlayerBarFrame", hud);
+		levels.pHealthBar = Bar("PlayerBar", levels.pBar, 1);
+		GameObject robotControls = Make("RobotControls", hud);
+		levels.punchButton = Button("Punch", robotControls, levels.Punch);
+		levels.kickButton = Button("Kick", robotControls, levels.Kick);
+		Button("Combo", robotControls, levels.ComboAction);
+		levels.GreenMap = Make("GreenMap", null);
+		levels.ShopsMap = Make("ShopsMap", null);
+
+		levels.playerHolder = Make("PlayerHolder", null);
+		Make("PlayerCamera", levels.playerHolder).AddComponent<Camera>().gameObject.tag = "MainCamera";
+		GameObject robot = Make("Robot", levels.playerHolder);
+		robot.tag = "MyPlayer";
+		robot.AddComponent<Animator>();
+		robot.AddComponent<Rigidbody>();
+		Box(robot, 1, false);
+		ThirdPersonCharacter character = robot.AddComponent<ThirdPersonCharacter>();
+		EnemyScriptController fighter = robot.AddComponent<EnemyScriptController>();
+		fighter.Player = robot;
+		fighter.thirdperson = character;
+		fighter.mindistance = 2;
+		fighter.GangsterHealthBar = Bar("ComboBar", hud, 0);
+		GameObject punchDetector = Make("PunchDetector", robot);
+		punchDetector.tag = "PunchDetector";
+		Box(punchDetector, 1.5f, true);
+		for (int i = 1; i < 8; i++) {
+			Make("Part" + i, robot);
+		}
+		GameObject rig = Make("Rig", robot);
+		for (int i = 0; i < 7; i++) {
+			Make("Bone" + i, rig);
+		}
+		Hidden(Make("Arrow", rig.transform.GetChild(6).gameObject));
+
+		int[] enemies = { 2, 2, 3, 4, 1, 3, 3, 1, 2, 3 };
+		levels.playerPositions = new GameObject[10];
+		levels.levelItems = new GameObject[10];
+		for (int level = 0; level < 10; level++) {
+			levels.playerPositions[level] = At(Make("Spawn" + level, null), level * 100, 0, 0);
+			levels.levelItems[level] = Make("Level" + level, null);
+			for (int k = 0; k < enemies[level]; k++) {
+				Enemy("Enemy" + level + "_" + k, levels.levelItems[level], level * 100, 10 + 10 * k, levels.pHealthBar);
+			}
+		}
+	}
+
+	// A gangster: it walks to the robot within 15 units, punches it within 1.5 and dies of two hits.
+	static GameObject Enemy(string name, GameObject item, float x, float z, GameObject playerBar)
+	{
+		GameObject enemy = At(Make(name, item), x, 0, z);
+		enemy.AddComponent<Animator>();
+		enemy.AddComponent<NavMeshAgent>().stoppingDistance = 1;
+		Box(enemy, 1, false);
+		PlayerHandler fists = enemy.AddComponent<PlayerHandler>();
+		fists.mindistance = 1.5f;
+		fists.PlayerHealthBar = playerBar;
+		EnemyHealthManager health = enemy.AddComponent<EnemyHealthManager>();
+		health.healthScaleFactor = 1;
+		health.healthBar = Hidden(Make("Bar", enemy));
+		health.GangsterHealthBar = Bar("Fill", health.healthBar, 0);
+		enemy.AddComponent<NavMeshController>().healthBar = health.healthBar;
+		return enemy;
 	}
 
 	static void Fish()

@@ -37,8 +37,6 @@ public class PlayerPositionManager : MonoBehaviour {
 	void Start () {
 		if(currentLevel == 0)
 		{
-			// The counter and the "/N" total differ for some levels, for example 3 against "/4" on
-			// level 2.
 			enemiesCount = 2;
 			TotalEnemies.text = "/2";
 			GreenMap.SetActive (true);
@@ -54,14 +52,14 @@ public class PlayerPositionManager : MonoBehaviour {
 		if(currentLevel == 2)
 		{
 			enemiesCount = 3;
-			TotalEnemies.text = "/4";
+			TotalEnemies.text = "/3";
 			GreenMap.SetActive (true);
 			ShopsMap.SetActive (false);
 		}
 		if(currentLevel == 3)
 		{
 			enemiesCount = 4;
-			TotalEnemies.text = "/3";
+			TotalEnemies.text = "/4";
 			GreenMap.SetActive (true);
 			ShopsMap.SetActive (false);
 		}
@@ -82,7 +80,7 @@ public class PlayerPositionManager : MonoBehaviour {
 		if(currentLevel == 6)
 		{
 			enemiesCount = 3;
-			TotalEnemies.text = "/2";
+			TotalEnemies.text = "/3";
 			GreenMap.SetActive (true);
 			ShopsMap.SetActive (false);
 		}
@@ -96,7 +94,7 @@ public class PlayerPositionManager : MonoBehaviour {
 		if(currentLevel== 8)
 		{
 			enemiesCount = 2;
-			TotalEnemies.text = "/3";
+			TotalEnemies.text = "/2";
 			GreenMap.SetActive (false);
 			ShopsMap.SetActive (true);
 		}

@@ -13,6 +13,12 @@ public static class Play
 		Engine.Load(scene);
 	}
 
+	public static void StartLevel(int level)
+	{
+		PlayerPositionManager.currentLevel = level;
+		Start("GamePlay");
+	}
+
 	// Each command must be taken without an answer.
 	public static void Do(params string[] commands)
 	{
@@ -40,6 +46,16 @@ public static class Play
 	public static string TextOf(string name)
 	{
 		return Get(name).GetComponent<Text>().text;
+	}
+
+	public static float BarOf(string name)
+	{
+		return Get(name).transform.localScale.x;
+	}
+
+	public static T Part<T>(string name)
+	{
+		return Get(name).GetComponent<T>();
 	}
 
 	public static bool Logged(string line)
