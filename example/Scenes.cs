@@ -185,7 +185,10 @@ public static class Scenes
 		GameObject punchDetector = Make("PunchDetector", robot);
 		punchDetector.tag = "PunchDetector";
 		Box(punchDetector, 1.5f, true);
-		for (int i = 1; i < 8; i++) {
+		GameObject damage = Make("DamageTrigger", robot);
+		Box(damage, 2, true);
+		damage.AddComponent<HealthHandlerScript>().image = levels.pHealthBar;
+		for (int i = 2; i < 8; i++) {
 			Make("Part" + i, robot);
 		}
 		GameObject rig = Make("Rig", robot);
@@ -204,6 +207,63 @@ public static class Scenes
 				Enemy("Enemy" + level + "_" + k, levels.levelItems[level], level * 100, 10 + 10 * k, levels.pHealthBar);
 			}
 		}
+		Props(levels.levelItems, game);
+	}
+
+	static GameObject Prop(string name, GameObject item, float x, float z, bool trigger)
+	{
+		GameObject prop = At(Make(name, item), x, 0, z);
+		Box(prop, 1, trigger);
+		return prop;
+	}
+
+	// The goals, traps and helpers of the levels, each in its level's item, and the city's own.
+	static void Props(GameObject[] items, GameManager game)
+	{
+		CamDisable camera = Prop("SecurityCamera", items[1], 120, 0, true).AddComponent<CamDisable>();
+		camera.camBroken = Label("CameraBroken", items[1], "Camera broken").gameObject;
+		camera.passwordHint = Label("PasswordHint", items[1], "A gangster knows the password").gameObject;
+		SpawnGameObjectOnDeath keeper = items[1].transform.GetChild(1).gameObject.AddComponent<SpawnGameObjectOnDeath>();
+		keeper.Prefab = Make("PasswordNote", null);
+		Engine.KeepOut(keeper.Prefab);
+		keeper.pwdText = Label("PasswordText", items[1], "Password: 02807").gameObject;
+		DiasbleCam guard = Prop("Guard", items[1], 100, -20, true).AddComponent<DiasbleCam>();
+		guard.gaurd = guard.gameObject;
+		guard.mainInputField = Make("PasswordField", items[1]).AddComponent<InputField>();
+		guard.passwordButton = Button("PasswordButton", items[1], guard.passWordGet);
+		LevelTwoManager door = Prop("Door", items[1], 80, 0, true).AddComponent<LevelTwoManager>();
+		door.mainInputField = guard.mainInputField.gameObject;
+		door.enterButton = Button("Enter", items[1], door.GetPasswordHere);
+
+		Prop("Goal", items[2], 200, -30, true).AddComponent<LevelThreeManager>();
+		game.ScoreText = Label("CubeScore", items[3], "");
+		for (int i = 0; i < 7; i++) {
+			Prop("Cube" + i, items[3], 285 + 5 * i, -30, true).AddComponent<CubeHandler>();
+		}
+		Prop("Goal", items[4], 400, -30, true).AddComponent<levelFiveManager>();
+		keyScript key = Prop("Key", items[5], 500, -30, true).AddComponent<keyScript>();
+		key.levelSound = Make("LevelSound", items[5]).AddComponent<AudioSource>();
+		GameObject thug = Prop("Thug", items[6], 600, -20, true);
+		thug.AddComponent<DestroyPlayer>().imageBar = Bar("ThugBar", thug, 0);
+
+		ShowLevelObjects pickup = Prop("Pickup", items[7], 700, -30, true).AddComponent<ShowLevelObjects>();
+		pickup.sourceArrow = Make("PickupArrow", items[7]);
+		pickup.splashScreen = Hidden(Make("Splash", items[7]));
+		pickup.Destination = Hidden(Prop("Destination", items[7], 700, -90, true));
+		DestionationScript destination = pickup.Destination.AddComponent<DestionationScript>();
+		destination.splashScreen = pickup.splashScreen;
+		destination.destination = Hidden(Make("DropOff", items[7]));
+		Prop("Bank", items[7], 760, 0, true).AddComponent<DestinationManager>().Tag = "Player";
+		GameObject help = Hidden(Label("Help", items[9], "Punch, kick, roll and jump to fight").gameObject);
+		Prop("HelpSign", items[9], 900, -30, false).AddComponent<collisionDetection>().helpShow = help;
+
+		GameObject underground = At(Make("Underground", null), 0, -50, 0);
+		underground.AddComponent<Collider>().size = new Vector3(2000, 1, 2000);
+		underground.AddComponent<Destroyer>();
+		GameObject traffic = At(Make("TrafficCar", null), 0, 0, -40);
+		Box(traffic, 2, false);
+		traffic.AddComponent<Rigidbody>().mass = 1000;
+		traffic.AddComponent<TrafficReaction>();
 	}
 
 	// A gangster: it walks to the robot within 15 units, punches it within 1.5 and dies of two hits.

@@ -99,16 +99,18 @@ namespace UnityEngine
 			}
 		}
 
-		// One frame: physics, Start, Update, Invoke and coroutines, LateUpdate, then what waits for
-		// the end of the frame.
+		// One frame: Start, physics (held while time stands), Update, Invoke and coroutines,
+		// LateUpdate, then what waits for the end of the frame.
 		public static void Step(float seconds)
 		{
 			frame++;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
-			Physics();
 			List<MonoBehaviour> scripts = Scripts();
 			Begin(scripts);
+			if (Time.deltaTime > 0) {
+				Physics();
+			}
 			Each(scripts, "Update");
 			foreach (Timer t in timers.ToArray()) {
 				if (timers.Contains(t) && t.due <= Time.time) {
