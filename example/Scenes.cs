@@ -5,6 +5,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandardAssets.Characters.ThirdPerson;
+using UnityStandardAssets.CrossPlatformInput;
 
 public static class Scenes
 {
@@ -208,6 +209,67 @@ public static class Scenes
 			}
 		}
 		Props(levels.levelItems, game);
+		Cars(hud, levels, objective);
+	}
+
+	// The robot's car form with its controls and camera, the gangsters' car converter in level 8 and
+	// the lady's car in level 7.
+	static void Cars(GameObject hud, PlayerPositionManager levels, ObjectiveManager objective)
+	{
+		CarConvertionController pair = Make("RobotCar", null).AddComponent<CarConvertionController>();
+		pair.Robot = levels.playerHolder;
+		pair.RobotControls = levels.punchButton.transform.parent.gameObject;
+		pair.joyStick = Make("MoveStick", hud);
+		pair.Carobj = Hidden(Make("Car", null));
+		GameObject body = Make("CarBody", pair.Carobj);
+		body.tag = "Player";
+		Box(body, 2, false);
+		body.AddComponent<Rigidbody>();
+		pair.particals = Hidden(Make("Particles", null));
+		pair.blackoutScreen = Hidden(Make("Blackout", hud));
+		pair.flyconvertionAnimation = Hidden(Make("FlyAnimation", hud));
+		objective.flyConvertionAnim = pair.flyconvertionAnimation;
+		Button("Convert", hud, pair.CarConvertion);
+
+		pair.CarControls = Hidden(Make("CarControls", hud));
+		pair.RCCDemoSceneMainCamera = Hidden(Make("CarCamera", null));
+		pair.RCCDemoSceneMainCamera.tag = "MainCamera";
+		pair.RCCDemoSceneMainCamera.AddComponent<Camera>();
+		pair.RCCDemoSceneMainCamera.AddComponent<RCCCarCamera>();
+		RCCCarCameraConfig config = pair.RCCDemoSceneMainCamera.AddComponent<RCCCarCameraConfig>();
+		Button("Gear", pair.CarControls, config.ToggleGear);
+		config.FwdDrive = Make("Forward", pair.CarControls);
+		config.BwdDrive = Make("Reverse", pair.CarControls);
+		Make("Pedal", pair.CarControls);
+		speedhandler speed = pair.CarControls.AddComponent<speedhandler>();
+		Button("SpeedUp", pair.CarControls, speed.speedup);
+		Button("SpeedDown", pair.CarControls, speed.speedDown);
+		Button("SpeedLift", pair.CarControls, speed.SpeedLift);
+		Button("SpeedControl", pair.CarControls, speed.SpeedControl);
+		Make("CarStick", pair.CarControls).AddComponent<Joystick>();
+
+		GameObject item = levels.levelItems[8];
+		CarConverter converter = Make("CarConverter", item).AddComponent<CarConverter>();
+		converter.BlackOutController = Hidden(Make("ConverterBlackout", item));
+		converter.inactiveObjects = new GameObject[] { Make("GangsterVan", item) };
+		converter.activeObjects = new GameObject[] { Hidden(Make("GangsterMech", item)) };
+		for (int i = 0; i < 2; i++) {
+			item.transform.GetChild(i).GetComponent<EnemyHealthManager>().carConverter = converter.gameObject;
+		}
+
+		item = levels.levelItems[7];
+		GameObject ladyCar = Prop("LadyCar", item, 650, 0, true);
+		ladyCar.GetComponent<Collider>().size = new Vector3(3, 3, 3);
+		CarManager car = ladyCar.AddComponent<CarManager>();
+		SwitchingManager switching = ladyCar.AddComponent<SwitchingManager>();
+		switching.carSystem = Hidden(Prop("DrivenCar", item, 650, 0, false));
+		switching.carSystem.tag = "Player";
+		switching.carSystem.AddComponent<Rigidbody>();
+		switching.playerSystem = levels.playerHolder;
+		switching.joyStick = pair.joyStick;
+		switching.carBTNs = new GameObject[] { pair.CarControls };
+		car.carEnterBTN = Button("EnterCar", item, switching.enterCar);
+		car.carExitBTN = Button("ExitCar", item, switching.exitCar);
 	}
 
 	static GameObject Prop(string name, GameObject item, float x, float z, bool trigger)

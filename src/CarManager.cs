@@ -4,8 +4,8 @@ using UnityEngine;
 public class CarManager : MonoBehaviour
 {
     /// <summary>
-    /// Static flag shared by all instances. Nothing in this class sets it; Update only mirrors it
-    /// on the exit button each frame.
+    /// Static flag shared by all instances, set by SwitchingManager on entering and leaving the car;
+    /// Update mirrors it on the exit button each frame.
     /// </summary>
     public static bool isDriving = false;
     public GameObject carEnterBTN;

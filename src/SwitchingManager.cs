@@ -15,6 +15,11 @@ public class SwitchingManager : MonoBehaviour {
 	}
 
 	public void enterCar(){
+		carSystem.SetActive (true);
+		playerSystem.SetActive (false);
+		joyStick.SetActive (false);
+		CarManager.isDriving = true;
+		showCarBTN ();
 	}
 
 	public void exitCar(){
@@ -26,13 +31,11 @@ public class SwitchingManager : MonoBehaviour {
 		CarManager.isDriving = false;
 	}
 	/// <summary>
-	/// Buttons are hidden only when the car system is already inactive, so exitCar calls this
-	/// before disabling the car.
+	/// Buttons are hidden only while the car system is active, so exitCar calls this before
+	/// disabling the car.
 	/// </summary>
 	public void hideCarBTN(){
-		// The check runs before carSystem is disabled in exitCar, so the buttons stay visible on
-		// that call.
-		if (carSystem.activeSelf == false) {
+		if (carSystem.activeSelf == true) {
 			for (int i = 0; i < carBTNs.Length; i++) {
 				carBTNs [i].SetActive(false);
 			}
