@@ -346,7 +346,22 @@ public static class Scenes
 		return enemy;
 	}
 
+	// The fish prototype: the fish (its forward button is pressed and released with a send), a prey
+	// fish, and the builder of a wall of cubes. The water triggers are outside the scripts.
 	static void Fish()
 	{
+		GameObject hud = Make("HUD", null);
+		GameObject fish = At(Make("Fish", null), -10, 0, 10);
+		fish.AddComponent<Rigidbody>().mass = 1000;
+		fish.AddComponent<Animator>();
+		FishSimulator swimmer = fish.AddComponent<FishSimulator>();
+		swimmer.MouthJoint = Make("Mouth", fish);
+		swimmer.BloodDefault = Hidden(Make("Blood", fish));
+		swimmer.ManualAttackButton = Button("Attack", hud, swimmer.ManualAttackButtonPressed);
+		Button("Boost", hud, swimmer.ToggleBoost);
+		GameObject prey = At(Make("Prey", null), 10, 0, 10);
+		prey.AddComponent<Rigidbody>().mass = 10;
+		prey.AddComponent<ForceTest>().RotateValue = 30;
+		Make("WallBuilder", null).AddComponent<Test>();
 	}
 }

@@ -44,8 +44,7 @@ public class FishSimulator : MonoBehaviour {
 	public float CurrentHealth=100;
 	public float HealthStarvingSpeed=0.1f; 
 	/// <summary>
-	/// These are set to plus or minus one by key presses and are never reset to zero, so the last
-	/// direction keeps turning the fish after release.
+	/// These are set to plus or minus one while a key is held and back to zero when none is.
 	/// </summary>
 	float RotateUp;
 	float RotateLeft;
@@ -324,9 +323,11 @@ public class FishSimulator : MonoBehaviour {
 		Debug.Log ("Forward " + Forward);
 		Debug.Log ("Input Vector " + RotateLeft);
 		if(!keyPressedW && !keyPressedS){
+			RotateUp = 0;
 		}
 
 		if(!keyPressedD && !keyPressedA){
+			RotateLeft = 0;
 		}
 
 		// These are degrees per frame, not scaled by deltaTime, so turn speed depends on frame
