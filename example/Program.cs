@@ -170,7 +170,7 @@ public static class Program
 		}
 		Vector3 scale = go.transform.localScale;
 		if (scale.x != 1 || scale.y != 1 || scale.z != 1) {
-			s.Append(" bar " + Format(go.transform.localScale.x));
+			s.Append(" scale " + Format(go.transform.localScale.x));
 		}
 		if (go.GetComponent<Collider>()) {
 			s.Append(" at " + go.transform.position);
