@@ -24,12 +24,6 @@ namespace UnityEngine
 		{
 			floats[name] = value;
 		}
-
-		public float GetFloat(string name)
-		{
-			float value;
-			return floats.TryGetValue(name, out value) ? value : 0;
-		}
 	}
 
 	public class AudioClip : Object
