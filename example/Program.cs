@@ -99,7 +99,11 @@ public static class Program
 			} else {
 				float number;
 				bool isNumber = float.TryParse(words[3], NumberStyles.Float, CultureInfo.InvariantCulture, out number);
-				go.SendMessage(words[2], isNumber ? (object)number : Find(words[3]));
+				GameObject argument = Find(words[3]);
+				if (!isNumber && argument == null) {
+					return "no active object " + words[3];
+				}
+				go.SendMessage(words[2], isNumber ? (object)number : argument);
 			}
 			break;
 		case "set":
@@ -172,7 +176,7 @@ public static class Program
 		if (scale.x != 1 || scale.y != 1 || scale.z != 1) {
 			s.Append(" scale " + Format(go.transform.localScale.x));
 		}
-		if (go.GetComponent<Collider>()) {
+		if (go.GetComponent<Collider>() || go.GetComponent<Rigidbody>()) {
 			s.Append(" at " + go.transform.position);
 		}
 		s.Append("\n");

@@ -237,6 +237,7 @@ public static class Scenes
 		pair.RCCDemoSceneMainCamera.AddComponent<Camera>();
 		pair.RCCDemoSceneMainCamera.AddComponent<RCCCarCamera>();
 		RCCCarCameraConfig config = pair.RCCDemoSceneMainCamera.AddComponent<RCCCarCameraConfig>();
+		config.isFwdDrive = true;
 		Button("Gear", pair.CarControls, config.ToggleGear);
 		config.FwdDrive = Make("Forward", pair.CarControls);
 		config.BwdDrive = Make("Reverse", pair.CarControls);
@@ -351,12 +352,13 @@ public static class Scenes
 	static void Fish()
 	{
 		GameObject hud = Make("HUD", null);
-		GameObject fish = At(Make("Fish", null), -10, 0, 10);
+		GameObject fish = Make("Fish", null);
 		fish.AddComponent<Rigidbody>().mass = 1000;
 		fish.AddComponent<Animator>();
 		FishSimulator swimmer = fish.AddComponent<FishSimulator>();
 		swimmer.MouthJoint = Make("Mouth", fish);
 		swimmer.BloodDefault = Hidden(Make("Blood", fish));
+		At(fish, -10, 0, 10);
 		swimmer.ManualAttackButton = Button("Attack", hud, swimmer.ManualAttackButtonPressed);
 		Button("Boost", hud, swimmer.ToggleBoost);
 		GameObject prey = At(Make("Prey", null), 10, 0, 10);

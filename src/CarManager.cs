@@ -4,8 +4,8 @@ using UnityEngine;
 public class CarManager : MonoBehaviour
 {
     /// <summary>
-    /// Static flag shared by all instances, set by SwitchingManager on entering and leaving the car;
-    /// Update mirrors it on the exit button each frame.
+    /// Static flag shared by all instances, set by SwitchingManager on entering and leaving the car
+    /// and cleared in Awake; Update mirrors it on the exit button each frame.
     /// </summary>
     public static bool isDriving = false;
     public GameObject carEnterBTN;
@@ -16,6 +16,7 @@ public class CarManager : MonoBehaviour
     /// </summary>
     void Awake()
     {
+        isDriving = false;
         carEnterBTN.SetActive(false);
         carExitBTN.SetActive(false);
     }

@@ -1,5 +1,6 @@
 // Stand-in for the on-screen car joystick of Standard Assets' CrossPlatformInput: its vertical axis
-// and its button.
+// and its button. As speedhandler calls them, speeddownPointer is the pointer going down on the speed
+// pedal (vertical 1) and speedupPointer the pointer going up from it (vertical 0).
 using UnityEngine;
 
 namespace UnityStandardAssets.CrossPlatformInput
@@ -11,12 +12,12 @@ namespace UnityStandardAssets.CrossPlatformInput
 
 		public void speedupPointer()
 		{
-			vertical = 1;
+			vertical = 0;
 		}
 
 		public void speeddownPointer()
 		{
-			vertical = -1;
+			vertical = 1;
 		}
 
 		public void ButtonRealDownClick()

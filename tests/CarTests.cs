@@ -53,6 +53,9 @@ public class CarTests
 		Assert.False(Shown("DrivenCar") || Shown("ExitCar") || Shown("CarControls"));
 		Assert.True(Shown("Robot") && Shown("MoveStick"));
 		Assert.False(CarManager.isDriving);
+		Do("move Robot 650 0 0", "click EnterCar", "click Pause", "click Restart", "wait 0.1");
+		Assert.True(Shown("Robot"));
+		Assert.False(Shown("ExitCar"));
 	}
 
 	[Fact]
@@ -63,7 +66,7 @@ public class CarTests
 		Assert.Equal(10, Part<RCCCarCamera>("CarCamera").distance);
 		Assert.Equal(5, Part<RCCCarCamera>("CarCamera").height);
 		RCCCarCameraConfig car = Part<RCCCarCameraConfig>("CarCamera");
-		Do("click Gear", "send CarCamera RaceDidPressed");
+		Do("send CarCamera RaceDidPressed");
 		Assert.True(Shown("Forward") && !Shown("Reverse"));
 		Assert.Equal(1, car.raceInputValue);
 		Assert.Equal(0, car.BrakeInputValue);
@@ -81,9 +84,9 @@ public class CarTests
 		StartLevel(0);
 		Do("click Convert", "wait 2.6", "click SpeedUp");
 		Joystick stick = Part<Joystick>("CarStick");
-		Assert.Equal(-1, stick.vertical);
-		Do("click SpeedDown");
 		Assert.Equal(1, stick.vertical);
+		Do("click SpeedDown");
+		Assert.Equal(0, stick.vertical);
 		Do("click SpeedLift");
 		Assert.True(stick.buttonDown);
 		Do("click SpeedControl");

@@ -34,8 +34,11 @@ public class FishTests
 		Assert.False(Part<Animator>("Fish").GetBool("Attack"));
 		Assert.False(simulator.IsInvoking("DoneManualAttack"));
 
+		Assert.Equal("no active object Nobody", Program.Run("send Fish EatPrey Nobody"));
+		Assert.True(Shown("Attack"));
 		Do("set Fish FishSimulator CurrentHealth 50", "send Fish EatPrey Prey", "send Fish EatPrey Cube");
 		Assert.True(Get("Prey").transform.parent == Get("Mouth").transform);
+		Assert.Equal(fish.position, Get("Mouth").transform.position);
 		Assert.Equal(0.8f, Get("Prey").transform.localScale.x, 3);
 		Assert.Null(Get("Cube").transform.parent);
 		Assert.InRange(simulator.CurrentHealth, 59.9f, 60);
