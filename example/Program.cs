@@ -99,11 +99,11 @@ public static class Program
 			} else {
 				float number;
 				bool isNumber = float.TryParse(words[3], NumberStyles.Float, CultureInfo.InvariantCulture, out number);
-				GameObject argument = Find(words[3]);
-				if (!isNumber && argument == null) {
+				object argument = isNumber ? (object)number : Find(words[3]);
+				if (argument == null) {
 					return "no active object " + words[3];
 				}
-				go.SendMessage(words[2], isNumber ? (object)number : argument);
+				go.SendMessage(words[2], argument);
 			}
 			break;
 		case "set":
