@@ -293,8 +293,12 @@ namespace UnityEngine
 			InvokeRepeating(methodName, time, 0);
 		}
 
+		// As in Unity, an object that is inactive when it asks is not called; one asked before goes on.
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
+			if (!gameObject.activeInHierarchy) {
+				return;
+			}
 			Engine.timers.Add(new Engine.Timer { owner = this, method = methodName, due = Time.time + time, rate = repeatRate });
 		}
 
