@@ -27,7 +27,7 @@ public class RCCCarCameraConfig : MonoBehaviour
         }
         // Copies distance and height to the main camera's RCCCarCamera each time this is enabled;
         // later edits to the fields reach the camera only on re-enable.
-        if (!!Camera.main.GetComponent<RCCCarCamera>())
+        if (Camera.main.GetComponent<RCCCarCamera>())
         {
             Camera.main.GetComponent<RCCCarCamera>().distance = distance;
             Camera.main.GetComponent<RCCCarCamera>().height = height;
