@@ -130,8 +130,7 @@ public class FishSimulator : MonoBehaviour {
 		P.transform.localScale = new Vector3 (P.transform.localScale.x*(.8f),P.transform.localScale.y*(.8f),P.transform.localScale.z*(.8f));
 
 		AttackedPrey = P;
-		GameObject Obj = BloodDefault;
-		if (Obj != null) {
+		if (BloodDefault != null) {
 			
 		}
 
