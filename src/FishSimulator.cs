@@ -13,10 +13,6 @@ public class FishSimulator : MonoBehaviour {
 	public GameObject AttackedPrey;
 	public GameObject BloodDefault;
 	public GameObject ManualAttackButton;
-	/// <summary>
-	/// Cannot go below 1, since Update clamps it after each change. The clamped value multiplies
-	/// the swim velocity, so 1 means no boost.
-	/// </summary>
 	public float UnderRotationSpeed=0.01f;
 	public float SwimMaxVelocity =5;
 	public float SwimAcceleration=5;
@@ -29,7 +25,9 @@ public class FishSimulator : MonoBehaviour {
 	bool keyPressedBoost;
 	float CurrentVelocity;
 	/// <summary>
-	/// Cannot go above BoostMaxValue. With the defaults the top speed is 5 * 1.5 = 7.5.
+	/// Cannot go below 1 or above BoostMaxValue, since Update clamps it after each change. The
+	/// clamped value multiplies the swim velocity, so 1 means no boost. With the defaults the top
+	/// speed is 5 * 1.5 = 7.5.
 	/// </summary>
 	float BoostCurrentValue=1;
 	public float BoostMaxValue=1.5f;
