@@ -4,7 +4,7 @@ public class TrafficReaction : MonoBehaviour {
 	
 	UnityStandardAssets.Characters.ThirdPerson.ThirdPersonCharacter thirdpersonCh;
 
-	int threshold = 1000000;
+	int force = 1000000;
 	// Use this for initialization
 	
 
@@ -38,7 +38,7 @@ public class TrafficReaction : MonoBehaviour {
 
 
 		int x, y, z;
-		Vector3 pos = new Vector3(); 
+		Vector3 direction = new Vector3(); 
 
 		x = Random.Range (0, 2);
 		y = Random.Range (0, 2);
@@ -56,14 +56,14 @@ public class TrafficReaction : MonoBehaviour {
 
 
 
-		pos.x = x;
-		pos.y = y;
-		pos.z = z;
+		direction.x = x;
+		direction.y = y;
+		direction.z = z;
 
 
 		// Each set axis gets 1,000,000 force and 100,000 torque.
-		gameObject.GetComponent<Rigidbody> ().AddForce (pos * threshold);
-		gameObject.GetComponent<Rigidbody> ().AddTorque (pos * threshold/10);
+		gameObject.GetComponent<Rigidbody> ().AddForce (direction * force);
+		gameObject.GetComponent<Rigidbody> ().AddTorque (direction * force/10);
 	}
 
 }
