@@ -8,9 +8,9 @@ public class Test : MonoBehaviour {
 		// Builds a 5 by 5 wall of 25 physics cubes one unit apart at z = 0.
 		for(int i=0; i<5;i++){
 			for(int j= 0; j<5; j ++){
-				GameObject gg = GameObject.CreatePrimitive(PrimitiveType.Cube);
-				gg.AddComponent<Rigidbody>();
-				gg.transform.position = new Vector3(j,i,0);
+				GameObject cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
+				cube.AddComponent<Rigidbody>();
+				cube.transform.position = new Vector3(j,i,0);
 			}
 		}
 
