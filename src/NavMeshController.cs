@@ -34,7 +34,6 @@ public class NavMeshController : MonoBehaviour
         // Drives the run blend from the agent's actual speed.
         GetComponent<Animator>().SetFloat("Speed", Agent.velocity.magnitude);
         float dist = Vector3.Distance(Target.position, transform.position);
-        float speed = 1.5f * Time.deltaTime;
         // Inside 15 units the enemy retags itself, shows its health bar and chases. Once set, the
         // tag and bar are never reverted here.
         if (dist < 15)
