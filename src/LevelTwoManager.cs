@@ -34,7 +34,7 @@ public class LevelTwoManager : MonoBehaviour {
 	public void GetPasswordHere()
 	{
 		Debug.Log("in GetPasswordHere");
-		pasText = mainInputField.GetComponent<InputField> ().text.ToString();
+		pasText = mainInputField.GetComponent<InputField> ().text;
 		Debug.Log ("vlaue is "+pasText);
 		// Exact string match. Any other entry, including an empty one, fails the level right away.
 		if(pasText=="02807")
