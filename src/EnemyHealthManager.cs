@@ -73,7 +73,7 @@ public class EnemyHealthManager : MonoBehaviour {
 
         // Checking !isDead keeps Dead from running more than once, even if hits arrive after
         // death.
-        if ((GangsterHealthBar.transform.localScale.x) >= 2 && !isDead) {
+        if (GangsterHealthBar.transform.localScale.x >= 2 && !isDead) {
 			
 			Dead ();
 		}
@@ -98,7 +98,7 @@ public class EnemyHealthManager : MonoBehaviour {
             GangsterHealthBar.transform.localScale = barScale;
         }
 
-        if ((GangsterHealthBar.transform.localScale.x) >= 2 && !isDead)
+        if (GangsterHealthBar.transform.localScale.x >= 2 && !isDead)
         {
 
             Dead();
@@ -123,7 +123,7 @@ public class EnemyHealthManager : MonoBehaviour {
            
         }
 
-        if ((GangsterHealthBar.transform.localScale.x) >= 2 && !isDead)
+        if (GangsterHealthBar.transform.localScale.x >= 2 && !isDead)
         {
 
             Dead();
